@@ -1,0 +1,9 @@
+namespace TagGenerator
+{
+    public enum ProfiBusDataFormatEnum
+    {
+        NotApplicable,
+        PPOType,
+        Conventional
+    }
+}

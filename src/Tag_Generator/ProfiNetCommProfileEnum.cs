@@ -1,0 +1,9 @@
+namespace TagGenerator
+{
+    public enum ProfiNetCommProfileEnum
+    {
+        NotApplicable,
+        Ixbeza,
+        PROFIdrive
+    }
+}

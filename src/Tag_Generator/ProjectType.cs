@@ -1,0 +1,9 @@
+namespace TagGenerator
+{
+    public enum ProjectType
+    {
+        Unknown,
+        Rockwell,
+        Siemens
+    }
+}

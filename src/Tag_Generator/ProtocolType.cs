@@ -1,0 +1,11 @@
+namespace TagGenerator
+{
+    public enum ProtocolType
+    {
+        Unknown,
+        EtherNetIP,
+        DeviceNet,
+        ProfiNet,
+        ProfiBus
+    }
+}

@@ -1,0 +1,8 @@
+namespace TagGenerator
+{
+    public enum Radix
+    {
+        Binary,
+        Decimal
+    }
+}

@@ -1,0 +1,9 @@
+namespace TagGenerator
+{
+    public enum RockwellDataFormatEnum
+    {
+        SIntData,
+        IntData,
+        DIntData
+    }
+}

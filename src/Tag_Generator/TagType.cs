@@ -1,0 +1,9 @@
+namespace TagGenerator
+{
+    public enum TagType
+    {
+        Input,
+        Output,
+        COS
+    }
+}
