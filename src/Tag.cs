@@ -83,11 +83,11 @@ namespace TagGenerator
 
         public bool IsCustom()
         {
-            if (this.Key >= TagIndex.CreateCommand1 && this.Key <= TagIndex.CreateCommand10)
+            if (this.Key >= TagIndex.InCustomErr1 && this.Key <= TagIndex.InCustomF742)
             {
                 return true;
             }
-            if(this.Key >= TagIndex.Create_Reverse && this.Key <= TagIndex.Create_Sequence2_Status_2)
+            if(this.Key >= TagIndex.OutCustomF723 && this.Key <= TagIndex.OutCustomF732)
             {
                 return true;
             }
@@ -96,25 +96,37 @@ namespace TagGenerator
 
         public bool IsMFInputOutput()
         {
-            if(this.Key >= TagIndex.Multifunction_DI_1 && this.Key <= TagIndex.Multifunction_DI_17)
+            if(this.Key >= TagIndex.InMFI1 && this.Key <= TagIndex.InMFOut5)
             {
                 return true;
             }
-            if (this.Key >= TagIndex.Multifunction_DO_14 && this.Key <= TagIndex.Multifunction_DO_28)
-            {
-                return true;
-            }
-            if (this.Key >= TagIndex.fault_reset_command && this.Key <= TagIndex.LogicInB1)
-            {
-                return true;
-            }            
-            if(this.Key == TagIndex.LogicInB4 || this.Key == TagIndex.LogicInB5)
+            if (this.Key >= TagIndex.OutMFInS1 && this.Key <= TagIndex.OutMFOut5)
             {
                 return true;
             }
             return false;
         }
 
+    }
+
+    public class RockwellTag : Tag
+    {
+        public Radix RadixAttr;
+
+        public RockwellTag()
+        {
+
+        }
+
+        public RockwellTag(TagIndex Key, string TagName, string Description, TagType IOType, int index, int bit, Radix radix) : base(Key, TagName, Description, IOType, index, bit)
+        {
+            this.RadixAttr = radix;
+        }
+
+        public RockwellTag(RockwellTag t) : base((Tag)t)
+        {
+            this.RadixAttr = t.RadixAttr;
+        }
     }
 
     public class SiemensTag : Tag

@@ -71,7 +71,7 @@ namespace TagGenerator
             {
                 rV = false;
             }
-            else if (DeviceNet.Reference == DeviceNetReferenceEnum.Indirect)
+            else if (DeviceNet.Reference == DeviceNetReferenceEnum.Direct)
             {
                 rV = false;
             }
