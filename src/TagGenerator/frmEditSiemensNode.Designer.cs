@@ -49,12 +49,11 @@ namespace TagGenerator
             // 
             // lblInputStartError
             // 
-            this.lblInputStartError.AutoSize = true;
             this.lblInputStartError.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblInputStartError.ForeColor = System.Drawing.Color.Red;
             this.lblInputStartError.Location = new System.Drawing.Point(623, 103);
             this.lblInputStartError.Name = "lblInputStartError";
-            this.lblInputStartError.Size = new System.Drawing.Size(0, 17);
+            this.lblInputStartError.Size = new System.Drawing.Size(157, 26);
             this.lblInputStartError.TabIndex = 14;
             // 
             // label4
@@ -80,12 +79,11 @@ namespace TagGenerator
             // 
             // lblOutputStartError
             // 
-            this.lblOutputStartError.AutoSize = true;
             this.lblOutputStartError.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblOutputStartError.ForeColor = System.Drawing.Color.Red;
             this.lblOutputStartError.Location = new System.Drawing.Point(623, 131);
             this.lblOutputStartError.Name = "lblOutputStartError";
-            this.lblOutputStartError.Size = new System.Drawing.Size(0, 17);
+            this.lblOutputStartError.Size = new System.Drawing.Size(157, 26);
             this.lblOutputStartError.TabIndex = 16;
             // 
             // frmEditSiemensNode
