@@ -97,6 +97,7 @@ namespace TagGenerator.Tests
             ixbeza.ProfiNetCommProfile = ProfiNetCommProfileEnum.Ixbeza;
             SDeviceNode unset = new SDeviceNode(profidrive);
             unset.ProfiNetCommProfile = ProfiNetCommProfileEnum.NotApplicable;
+            unset.DataInterface.InterfaceType = SiemensInterfaceEnum.StdTgm1PZD;
             profidrive.GenerateTags();
             ixbeza.GenerateTags();
             unset.GenerateTags();
@@ -110,6 +111,7 @@ namespace TagGenerator.Tests
             Assert.Equal("0.2", At(Find(unset, TagIndex.InNetCtrl)));
             Assert.Equal("0.7", At(Find(unset, TagIndex.OutBaseblock, TagType.Output)));
             Assert.Equal("2.-1", At(Find(unset, TagIndex.InFreqRef)));
+            Assert.Equal(4UL, profidrive.DataInterface.NumBytes);
         }
 
         [Fact]

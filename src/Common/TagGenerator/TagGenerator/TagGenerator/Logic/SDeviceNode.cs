@@ -199,7 +199,7 @@ namespace TagGenerator
         public SDeviceNode(SDeviceNode sdn)
             : base(sdn)
         {
-            this.DataInterface = sdn.DataInterface;
+            this.DataInterface = new SiemensDataInterface(sdn.DataInterface.InterfaceType);
             this.ProfiNetCommProfile = sdn.ProfiNetCommProfile;
             this.ProfiBusDataFormat = sdn.ProfiBusDataFormat;
             this.InputStartAddress = sdn.InputStartAddress;
