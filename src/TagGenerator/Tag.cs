@@ -123,7 +123,7 @@ namespace TagGenerator
             this.RadixAttr = radix;
         }
 
-        public RockwellTag(RockwellTag t) : base((Tag)t)
+        public RockwellTag(RockwellTag t) : base(t)
         {
             this.RadixAttr = t.RadixAttr;
         }
@@ -147,7 +147,7 @@ namespace TagGenerator
             this.HmiAccessible = true;
         }
 
-        public SiemensTag(SiemensTag t) : base((Tag)t)
+        public SiemensTag(SiemensTag t) : base(t)
         {
             this.DataType = t.DataType;
             this.HmiVisible = t.HmiVisible;
