@@ -288,7 +288,7 @@ namespace TagGenerator
 				SetInputOffsetError( "Address Conflict!" );
 			}
 			else if( chkIncludeCOS.Checked && txtCOSOffset.Text != "" && Validation.DoAddressRangesOverlap( UInt64.Parse( txtInputAssemblyOffset.Text ),
-				( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, UInt64.Parse( txtCOSOffset.Text ), 4 ) )
+				( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, UInt64.Parse( txtCOSOffset.Text ), RDeviceNode.COSLENGTH ) )
 			{
 				SetInputOffsetError( "Address Conflict with COS Offset!" );
 			}
@@ -328,12 +328,12 @@ namespace TagGenerator
 					SetCOSOffsetError( "COS Offset cannot be blank!" );
 				}
 				else if( txtModuleSlot.Text != "" && NodeList.IsAddressUsed( TagType.COS, txtLocation.Text, Int32.Parse( txtModuleSlot.Text ),
-					UInt64.Parse( txtCOSOffset.Text ), 4, EditNode.Key ) )
+					UInt64.Parse( txtCOSOffset.Text ), RDeviceNode.COSLENGTH, EditNode.Key ) )
 				{
 					SetCOSOffsetError( "Address Conflict!" );
 				}
 				else if( chkIncludeCOS.Checked && txtInputAssemblyOffset.Text != "" && Validation.DoAddressRangesOverlap( UInt64.Parse( txtInputAssemblyOffset.Text ),
-					( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, UInt64.Parse( txtCOSOffset.Text ), 4 ) )
+					( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, UInt64.Parse( txtCOSOffset.Text ), RDeviceNode.COSLENGTH ) )
 				{
 					SetCOSOffsetError( "Address Conflict with Input Offset!" );
 				}
