@@ -178,7 +178,7 @@ namespace TagGenerator
             {
                 if (dn.Key == Nodes[i].Key)
                 {
-                    DeviceNode prev = new DeviceNode(dn);
+                    DeviceNode prev;
                     if (Project == ProjectType.Rockwell)
                         prev = new RDeviceNode(dn as RDeviceNode);
                     else if (Project == ProjectType.Siemens)
