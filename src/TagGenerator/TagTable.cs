@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using TagGenerator;
-
 namespace TagGenerator
 {
     public class TagTable
