@@ -157,13 +157,13 @@ namespace TagGenerator
 			if( chkIncludeCOS.Enabled )
 			{
 				( (RDeviceNode)EditNode ).IncludeCOS = chkIncludeCOS.Checked;
-				if( txtCOSOffset.Text == "" )
+				if( !UInt64.TryParse( txtCOSOffset.Text, out ulong cosOffset ) )
 				{
 					( (RDeviceNode)EditNode ).COSOffset = 0;
 				}
 				else
 				{
-					( (RDeviceNode)EditNode ).COSOffset = UInt64.Parse( txtCOSOffset.Text );
+					( (RDeviceNode)EditNode ).COSOffset = cosOffset;
 				}
 			}
 			else
@@ -282,13 +282,17 @@ namespace TagGenerator
 			{
 				SetInputOffsetError( "Input Offset cannot be blank!" );
 			}
-			else if( txtModuleSlot.Text != "" && NodeList.IsAddressUsed( TagType.Input, txtLocation.Text, Int32.Parse( txtModuleSlot.Text ),
-				UInt64.Parse( txtInputAssemblyOffset.Text ), ( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, EditNode.Key ) )
+			else if( !UInt64.TryParse( txtInputAssemblyOffset.Text, out ulong inputOffset ) )
+			{
+				SetInputOffsetError( "Input Offset must be a number!" );
+			}
+			else if( Int32.TryParse( txtModuleSlot.Text, out int moduleSlot ) && NodeList.IsAddressUsed( TagType.Input, txtLocation.Text, moduleSlot,
+				inputOffset, ( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, EditNode.Key ) )
 			{
 				SetInputOffsetError( "Address Conflict!" );
 			}
-			else if( chkIncludeCOS.Checked && txtCOSOffset.Text != "" && Validation.DoAddressRangesOverlap( UInt64.Parse( txtInputAssemblyOffset.Text ),
-				( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, UInt64.Parse( txtCOSOffset.Text ), RDeviceNode.COSLENGTH ) )
+			else if( chkIncludeCOS.Checked && UInt64.TryParse( txtCOSOffset.Text, out ulong cosOffset ) && Validation.DoAddressRangesOverlap( inputOffset,
+				( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, cosOffset, RDeviceNode.COSLENGTH ) )
 			{
 				SetInputOffsetError( "Address Conflict with COS Offset!" );
 			}
@@ -306,8 +310,12 @@ namespace TagGenerator
 			{
 				SetOutputOffsetError( "Output Offset cannot be blank!" );
 			}
-			else if( txtModuleSlot.Text != "" && NodeList.IsAddressUsed( TagType.Output, txtLocation.Text, Int32.Parse( txtModuleSlot.Text ),
-				UInt64.Parse( txtOutputAssemblyOffset.Text ), ( (RockwellAssembly)cboOutputAssembly.SelectedItem ).NumWords, EditNode.Key ) )
+			else if( !UInt64.TryParse( txtOutputAssemblyOffset.Text, out ulong outputOffset ) )
+			{
+				SetOutputOffsetError( "Output Offset must be a number!" );
+			}
+			else if( Int32.TryParse( txtModuleSlot.Text, out int moduleSlot ) && NodeList.IsAddressUsed( TagType.Output, txtLocation.Text, moduleSlot,
+				outputOffset, ( (RockwellAssembly)cboOutputAssembly.SelectedItem ).NumWords, EditNode.Key ) )
 			{
 				SetOutputOffsetError( "Address Conflict!" );
 			}
@@ -327,13 +335,17 @@ namespace TagGenerator
 				{
 					SetCOSOffsetError( "COS Offset cannot be blank!" );
 				}
-				else if( txtModuleSlot.Text != "" && NodeList.IsAddressUsed( TagType.COS, txtLocation.Text, Int32.Parse( txtModuleSlot.Text ),
-					UInt64.Parse( txtCOSOffset.Text ), RDeviceNode.COSLENGTH, EditNode.Key ) )
+				else if( !UInt64.TryParse( txtCOSOffset.Text, out ulong cosOffset ) )
+				{
+					SetCOSOffsetError( "COS Offset must be a number!" );
+				}
+				else if( Int32.TryParse( txtModuleSlot.Text, out int moduleSlot ) && NodeList.IsAddressUsed( TagType.COS, txtLocation.Text, moduleSlot,
+					cosOffset, RDeviceNode.COSLENGTH, EditNode.Key ) )
 				{
 					SetCOSOffsetError( "Address Conflict!" );
 				}
-				else if( chkIncludeCOS.Checked && txtInputAssemblyOffset.Text != "" && Validation.DoAddressRangesOverlap( UInt64.Parse( txtInputAssemblyOffset.Text ),
-					( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, UInt64.Parse( txtCOSOffset.Text ), RDeviceNode.COSLENGTH ) )
+				else if( chkIncludeCOS.Checked && UInt64.TryParse( txtInputAssemblyOffset.Text, out ulong inputOffset ) && Validation.DoAddressRangesOverlap( inputOffset,
+					( (RockwellAssembly)cboInputAssembly.SelectedItem ).NumWords, cosOffset, RDeviceNode.COSLENGTH ) )
 				{
 					SetCOSOffsetError( "Address Conflict with Input Offset!" );
 				}
@@ -353,6 +365,10 @@ namespace TagGenerator
 			if( txtModuleSlot.Text == "" )
 			{
 				SetModuleSlotError( "Module Slot # cannot be blank!" );
+			}
+			else if( !Int32.TryParse( txtModuleSlot.Text, out _ ) )
+			{
+				SetModuleSlotError( "Module Slot # must be a number!" );
 			}
 			else
 			{

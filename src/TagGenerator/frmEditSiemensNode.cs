@@ -45,7 +45,11 @@ namespace TagGenerator
             {
                 ShowError(lblError, key, type.ToString() + " Start Address cannot be blank!");
             }
-            else if (NodeList.IsAddressUsed(type, UInt64.Parse(txtStart.Text), numBytes, EditNode.Key))
+            else if (!UInt64.TryParse(txtStart.Text, out ulong start))
+            {
+                ShowError(lblError, key, type.ToString() + " Start Address must be a number!");
+            }
+            else if (NodeList.IsAddressUsed(type, start, numBytes, EditNode.Key))
             {
                 ShowError(lblError, key, "Address Conflict!");
             }

@@ -185,7 +185,24 @@ namespace TagGenerator.Tests
                 Assert.False(ok.Enabled);
                 Get<TextBox>(form, "txtInputAssemblyOffset").Text = "3";
                 Assert.True(ok.Enabled);
+
+                Get<TextBox>(form, "txtModuleSlot").Text = "x";
+                Assert.Equal("Module Slot # must be a number!", Get<Label>(form, "lblModuleSlotError").Text);
+                Assert.False(ok.Enabled);
+                Get<TextBox>(form, "txtModuleSlot").Text = "0";
+                Get<TextBox>(form, "txtOutputAssemblyOffset").Text = "x";
+                Assert.Equal("Output Offset must be a number!", Get<Label>(form, "lblOutputOffsetError").Text);
+                Get<TextBox>(form, "txtOutputAssemblyOffset").Text = "0";
+                Get<CheckBox>(form, "chkIncludeCOS").Checked = true;
+                Get<TextBox>(form, "txtCOSOffset").Text = "x";
+                Assert.Equal("COS Offset must be a number!", Get<Label>(form, "lblCOSOffsetError").Text);
+                Assert.False(ok.Enabled);
+                Get<CheckBox>(form, "chkIncludeCOS").Checked = false;
+                ok.PerformClick();
             }
+
+            Assert.False(node.IncludeCOS);
+            Assert.Equal(0UL, node.COSOffset);
         }
 
         [Fact]
@@ -245,6 +262,9 @@ namespace TagGenerator.Tests
                 Assert.False(ok.Enabled);
                 Get<TextBox>(form, "txtOutputStartAddress").Text = "5";
                 Assert.Equal("Address Conflict!", Get<Label>(form, "lblOutputStartError").Text);
+                Get<TextBox>(form, "txtOutputStartAddress").Text = "x";
+                Assert.Equal("Output Start Address must be a number!", Get<Label>(form, "lblOutputStartError").Text);
+                Assert.False(ok.Enabled);
             }
         }
     }
