@@ -24,6 +24,8 @@ namespace TagGenerator
             Name        = dn.Name;
             OptionCard  = dn.OptionCard;
             Protocol    = dn.Protocol;
+            InputTags = new List<Tag>(dn.InputTags);
+            OutputTags = new List<Tag>(dn.OutputTags);
             TagInfo = new TagTable();
         }
 

@@ -185,6 +185,13 @@ namespace TagGenerator.Tests
             Assert.True(slist.SaveNode(snode));
             Assert.Equal("PumpSpeed", Find(snode, TagIndex.InActSpd).Name);
             Assert.Equal("8.-1", At(Find(snode, TagIndex.InConfInput1)));
+
+            DeviceNodeList unknown = new DeviceNodeList();
+            RDeviceNode unode = Rockwell(ProtocolType.EtherNetIP, 71, 21);
+            unknown.AddNode(unode);
+            Find(unode, TagIndex.InFault).Name = "PumpFault";
+            Assert.True(unknown.SaveNode(unode));
+            Assert.Equal("PumpFault", Find(unode, TagIndex.InFault).Name);
         }
 
         [Fact]
