@@ -134,6 +134,8 @@ namespace TagGenerator
                     cboInputAssembly.Items.Add(new RockwellAssembly(130, "Speed Status 1", 2));
                     cboInputAssembly.Items.Add(new RockwellAssembly(131, "Current Status 1", 2));
                     cboInputAssembly.Items.Add(new RockwellAssembly(132, "Current/Speed Status", 3));
+                    cboInputAssembly.Items.Add(new RockwellAssembly(134, "Speed Status 2", 4));
+                    cboInputAssembly.Items.Add(new RockwellAssembly(135, "Torque Status 2", 4));
                     cboInputAssembly.Items.Add(new RockwellAssembly(136, "Speed/Torque Status", 4));
 
                     cboOutputAssembly.Items.Add(new RockwellAssembly(22, "Basic Speed/Torque Command",3,72));

@@ -104,6 +104,15 @@ namespace TagGenerator.Tests
             Assert.Equal(0, node.InputAssembly.Number);
             Assert.Equal("SI-EN3 (SI-EN3/V)", node.OptionCard);
             Assert.True(node.AssembliesPaired);
+
+            using (frmEditDeviceNetNode form = new frmEditDeviceNetNode(list, NewRockwell(list, ProtocolType.DeviceNet, "CM053")))
+            {
+                form.Show();
+                Choose(form, "cboOutputAssembly", "122 ");
+                Assert.StartsWith("134 ", Chosen(form, "cboInputAssembly"));
+                Choose(form, "cboOutputAssembly", "123 ");
+                Assert.StartsWith("135 ", Chosen(form, "cboInputAssembly"));
+            }
         }
 
         [Fact]
