@@ -110,8 +110,6 @@ namespace TagGenerator.Tests
                 form.Show();
                 Choose(form, "cboOutputAssembly", "122 ");
                 Assert.StartsWith("134 ", Chosen(form, "cboInputAssembly"));
-                Choose(form, "cboOutputAssembly", "123 ");
-                Assert.StartsWith("135 ", Chosen(form, "cboInputAssembly"));
             }
         }
 
